@@ -1,0 +1,37 @@
+using System;
+using Xamarin.Forms;
+using Fallout4.Resources;
+using Fallout4.Services;
+
+namespace Fallout4.Views
+{
+	public partial class AboutPage : ContentPage
+	{
+		public AboutPage ()
+		{
+			InitializeComponent ();
+			GoogleAnalyticsService.TrackPage ("About");
+
+			TitleBar.OnTap (ToggleMenu);
+			LicenseUrl.OnTap (OpenLicense);
+		}
+
+		/// <summary>
+		/// Counts the licence link as its own page view before handing the address to the device's
+		/// browser.
+		/// </summary>
+		void OpenLicense (object args)
+		{
+			GoogleAnalyticsService.TrackPage ("CC-BY-SA");
+			Device.OpenUri (new Uri ("http://creativecommons.org/licenses/by-sa/3.0/"));
+		}
+
+		/// <summary>
+		/// Parent.Parent is the master-detail page above the navigation page.
+		/// </summary>
+		void ToggleMenu (object args)
+		{
+			(Parent.Parent as MasterDetailPage).IsPresented = true;
+		}
+	}
+}
