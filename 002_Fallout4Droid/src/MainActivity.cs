@@ -13,7 +13,7 @@ namespace Fallout4.Droid
     /// Portrait is forced, and rotation and size changes are handled in place, so a rotation does
     /// not recreate the activity or rerun OnCreate.
     /// </summary>
-    [Activity(Label = "Cheat Codes for Fallout 4",
+    [Activity(Label = "Cheat Codes for Fallout 4", MainLauncher = true,
         Icon = "@drawable/icon",
         ScreenOrientation = ScreenOrientation.Portrait,
         ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]

@@ -9,50 +9,12 @@ namespace Fallout4.ViewModels
 	/// Backs the cheats page. Cheats holds the full list for the current platform and category, and
 	/// FilteredCheats is the subset the search shows.
 	/// </summary>
-	public class CheatsPageViewModel : BaseViewModel
+	public partial class CheatsPageViewModel : BaseViewModel
 	{
-		private List<Cheat> cheats;
-		private List<Cheat> filteredCheats;
 		private string query = string.Empty;
-		private bool isSearching;
 
 		private string help;
 		private bool showHelp;
-
-		public CheatsPageViewModel()
-		{
-			Load();
-		}
-
-		public List<Cheat> Cheats
-		{
-			get { return cheats; }
-			set
-			{
-				cheats = value;
-				OnPropertyChanged("Cheats");
-			}
-		}
-
-		public List<Cheat> FilteredCheats
-		{
-			get { return filteredCheats; }
-			set
-			{
-				filteredCheats = value;
-				OnPropertyChanged("FilteredCheats");
-			}
-		}
-
-		public bool IsSearching
-		{
-			get { return isSearching; }
-			set
-			{
-				isSearching = value;
-				OnPropertyChanged("IsSearching");
-			}
-		}
 
 		public string Query
 		{

@@ -3,7 +3,7 @@ using Fallout4.Helpers;
 
 namespace Fallout4.ViewModels
 {
-	public class MenuViewModel : BaseViewModel
+	public partial class MenuViewModel : BaseViewModel
 	{
 		private List<string> categories;
 

@@ -6,10 +6,7 @@ using Fallout4.Resources;
 
 namespace Fallout4.ViewModels
 {
-    /// <summary>
-    /// Holds no state and only gives the menu a binding context.
-    /// </summary>
-    public class MenuViewModel : BaseViewModel
+    public partial class MenuViewModel : BaseViewModel
     {
     }
 }

@@ -2,6 +2,7 @@ using System;
 using Xamarin.Forms;
 using Fallout4.Resources;
 using Fallout4.Services;
+using Fallout4.Extensions;
 
 namespace Fallout4.Views
 {

@@ -25,6 +25,7 @@ namespace Fallout4.Views
 			Cheats.OnTap ((obj) => {
 				// The main Cheats entry always resets the category to "All" before showing the
 				// list.
+				MainPage.IsPresented = false;
 				Settings.Category = "All";
 				NavigateToCheats ();
 			});
@@ -50,7 +51,7 @@ namespace Fallout4.Views
 
         /// <summary>
         /// If the cheats page is already showing, it is reset and reloaded in place instead of a
-        /// second one being pushed. Load clears the query and rereads the categories from Settings.
+        /// second one being pushed. The query is cleared here, and Load rereads the category from Settings.
         /// </summary>
         private void NavigateToCheats()
         {
