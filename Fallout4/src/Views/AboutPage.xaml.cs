@@ -13,7 +13,7 @@ namespace Fallout4.Views
 			InitializeComponent ();
 			GoogleAnalyticsService.TrackPage ("About");
 
-			TitleBar.OnTap (ToggleMenu);
+			TitleBar.OnTap (OpenMenu);
 			LicenseUrl.OnTap (OpenLicense);
 		}
 
@@ -30,7 +30,7 @@ namespace Fallout4.Views
 		/// <summary>
 		/// Parent.Parent is the master-detail page above the navigation page.
 		/// </summary>
-		void ToggleMenu (object args)
+		void OpenMenu (object args)
 		{
 			(Parent.Parent as MasterDetailPage).IsPresented = true;
 		}

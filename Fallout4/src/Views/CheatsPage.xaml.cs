@@ -17,7 +17,7 @@ namespace Fallout4.Views
 
 			BindingContext = ViewModel = new CheatsPageViewModel ();
 
-			TitleBar.OnTap (ToggleMenu);
+			TitleBar.OnTap (OpenMenu);
 			// Unfocus before searching is turned off and focus after it is turned on.
 			SearchToggle.OnTap ((obj) => {
 				if (ViewModel.IsSearching)
@@ -32,7 +32,7 @@ namespace Fallout4.Views
 			});
 		}
 
-		void ToggleMenu (object args)
+		void OpenMenu (object args)
 		{
 			(Parent.Parent as MasterDetailPage).IsPresented = true;
 		}

@@ -20,14 +20,14 @@ namespace Fallout4.Views
 
             BindingContext = new CompanionDetailsPageViewModel(companion);
 
-			TitleBar.OnTap (ToggleMenu);
+			TitleBar.OnTap (OpenMenu);
 		}
 
 		/// <summary>
 		/// Parent is the navigation page and its parent is the master-detail page. This only opens
 		/// the menu and never closes it.
 		/// </summary>
-		void ToggleMenu (object args)
+		void OpenMenu (object args)
 		{
 			(Parent.Parent as MasterDetailPage).IsPresented = true;
 		}

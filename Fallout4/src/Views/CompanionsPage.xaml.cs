@@ -24,7 +24,7 @@ namespace Fallout4.Views
 
             BindingContext = new CompanionsPageViewModel();
 
-            TitleBar.OnTap (ToggleMenu);
+            TitleBar.OnTap (OpenMenu);
 		}
 
         public MainPage MainPage
@@ -45,7 +45,7 @@ namespace Fallout4.Views
             }
         }
 
-        void ToggleMenu(object args)
+        void OpenMenu(object args)
         {
             (Parent.Parent as MasterDetailPage).IsPresented = true;
         }

@@ -17,7 +17,7 @@ namespace Fallout4.Views
 
 			BindingContext = ViewModel = new GuidesPageViewModel ();
 
-			TitleBar.OnTap (ToggleMenu);
+			TitleBar.OnTap (OpenMenu);
 			// Unfocus while search is still on, before it is switched off. Focus only after it is
 			// on.
 			SearchToggle.OnTap ((obj) => {
@@ -33,7 +33,7 @@ namespace Fallout4.Views
 			});
 		}
 
-		void ToggleMenu (object args)
+		void OpenMenu (object args)
 		{
 			(Parent.Parent as MasterDetailPage).IsPresented = true;
 		}
